@@ -1,0 +1,9 @@
+namespace TelraRel.Permissions
+{
+  /// <summary>
+  /// Currently has no members.
+  /// </summary>
+  public class AccessrightTransform
+  {
+  }
+}
