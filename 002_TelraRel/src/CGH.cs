@@ -319,7 +319,7 @@ namespace TelraRel
     ///Существующий Dictionary(T, T2) имеет какие-либо элементы?
     ///</summary>
     ///<returns>Истина (true), если да, иначе Ложь (false).</returns>
-    public static Boolean HasItems<T, T2>(Dictionary<T, T2> pDictionary)
+    public static Boolean HasItems<T, T2>(this Dictionary<T, T2> pDictionary)
     {
       return (pDictionary == null ? false : pDictionary.Count() > 0);
     }
@@ -479,7 +479,7 @@ namespace TelraRel
     ///Защищающий от Null метод для CountControl.ItemCount.
     ///Используется для существующих List(of T) для получения кол-ва элементов.
     /// </summary>    
-    public static Int32 ItemCount<T>(List<T> pList)
+    public static Int32 ItemCount<T>(this List<T> pList)
     {
       return (pList == null ? 0 : pList.Count());
     }

@@ -1,4 +1,3 @@
-using DalneVex.Controllers.Api;
 
 namespace LordeTo.DTOs
 {

@@ -1,5 +1,4 @@
 using LordeTo.DalneVex.Farmpilot;
-using DalneVex.Controllers.Api;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using DalneVex.Controllers.Api;
 using System;
 using System.Collections.Generic;
 

@@ -9,7 +9,7 @@ namespace DalneVex.Services.Permissions
     /// Each id is a fixed Guid. A get-only auto property with an initializer is set once when the
     /// type initializes, so every read returns the same value.
     /// </summary>
-    public class AccessrightIds
+    public static class AccessrightIds
     {
         public static Guid AccessForeignFarm { get; } = new Guid("2D2B2F53-9518-41F2-B224-A3826F7BD85E");
         public static Guid AccessForeignFarmsInGeneral { get; } = new Guid("13538504-0234-4749-9021-4855ABDF824F");
@@ -106,7 +106,7 @@ namespace DalneVex.Services.Permissions
         /// Returns the property name for a known id, for example AgroLab for the AgroLab Guid. Any
         /// id not declared here returns "** unknown **".
         /// </summary>
-        public static string GetInternalName(Guid pAccessrightId)
+        public static string GetInternalName(this Guid pAccessrightId)
         {
             string value = "** unknown **";
 

@@ -22,4 +22,8 @@ namespace LordeTo.DalneVex.Farmpilot
     {
         MeasureFormListFieldItems ListItems { get; set; }
     }
+
+    public interface IMeasureFormTextField : IMeasureFormField
+    {
+    }
 }

@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+namespace TelraRel
+{
+  public class CObservableCollection<T> : ObservableCollection<T>
+  {
+  }
+}
