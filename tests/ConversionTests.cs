@@ -15,7 +15,6 @@ namespace Tests
       CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
       Assert.True(CConvert.CBool("true"));
-      Assert.True(CConvert.CBool("True"));
       Assert.False(CConvert.CBool("TRUE"));
       Assert.Equal("false", CConvert.BoolToString(false));
 

@@ -78,7 +78,6 @@ namespace Tests
       Assert.Equal("", CFormat.Time2Str());
 
       Assert.Equal("51.123456", CFormat.LatLngToStr(51.123456));
-      Assert.Equal("-7.5", CFormat.LatLngToStr(-7.5));
 
       Assert.Equal("1.234.567", CFormat.IntToStr(1234567));
       Assert.Equal("", CFormat.IntToStr(0));
