@@ -24,7 +24,7 @@ namespace Tests
             MeasureForm form = MeasureForm.ParseFromIsoXml(Doc(
                 "<ISO11783_TaskData><TSK A=\"TSK1\"/>" +
                 "<MAT A=\"MAT1\" B=\"Kurz\" C=\"Ernte\" D=\"Beschreibung\">" +
-                "<MDT A=\"F1\" B=\"Datum der Ernte\" C=\"Datum\" F=\"1\" G=\"harvest_date\"/>" +
+                "<MDT A=\"F1\" B=\"Datum der Ernte\" C=\"Datum\" F=\"1\" G=\"harvest_date\"></MDT>" +
                 "<MDT A=\"F2\" B=\"Sorte\" C=\"Liste\" D=\"Weizen,Gerste\" F=\"0\"/>" +
                 "<MDT A=\"F3\" B=\"Bemerkung\" C=\"Text\" E=\"ok\" F=\"yes\"/>" +
                 "</MAT><MAT A=\"MAT2\" C=\"Zweites\"/></ISO11783_TaskData>"));

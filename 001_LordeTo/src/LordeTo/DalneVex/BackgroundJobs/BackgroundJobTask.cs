@@ -25,10 +25,11 @@ namespace LordeTo.DalneVex.BackgroundJobs
                 {
                     System.Diagnostics.Debug.Print($"Error within task {JobId}: {ex.Message}");
                     // Rethrows so the task ends faulted and the maintainer raises
-                    // BackgroundJobFailed.
+                    // BackgroundJobFailed, or cancelled with BackgroundJobCancelled when the job
+                    // throws for its own token.
                     throw;
                 }
-            });
+            }, CancellationTokenSource.Token);
         }
 
         public Task Task { get; private set; }

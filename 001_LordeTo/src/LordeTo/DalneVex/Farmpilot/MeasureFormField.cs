@@ -63,6 +63,9 @@ namespace LordeTo.DalneVex.Farmpilot
             // A missing or non-numeric F parses as 0, which gives IsRequired false.
             RequiredXmlAttribute = readAttribute<int>(reader, "F");
             UniqueName = readAttribute<string>(reader, "G");
+            // Moves past the whole MDT element, so the serializer goes on with the next one.
+            reader.MoveToElement();
+            reader.Skip();
         }
 
         public void WriteXml(XmlWriter writer)
