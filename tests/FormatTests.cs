@@ -20,7 +20,9 @@ namespace Tests
       Assert.Equal("", CFormat.DateToStr((DateTime?)null));
       Assert.Equal("", CFormat.DateToStr(DateTime.MinValue));
       Assert.Equal("2024-03-05", CFormat.DateToStr(cDate, "yyyy-MM-dd"));
-      Assert.Equal("2024-03-05T14:07:09.000Z", CFormat.DateToUTCStr(cDate));
+      DateTime utcDate = DateTime.SpecifyKind(cDate, DateTimeKind.Utc);
+      Assert.Equal("2024-03-05T14:07:09.000Z", CFormat.DateToUTCStr(utcDate));
+      Assert.Equal("2024-03-05T14:07:09.000Z", CFormat.DateToUTCStr(utcDate.ToLocalTime()));
     }
 
     [Fact]

@@ -27,6 +27,8 @@ namespace Tests
       Assert.Equal("a", CGH.GetIfSet("a", "x"));
 
       Assert.True(CGH.GuidIsNullOrEmpty(Guid.Empty.ToString()));
+      Assert.True(CGH.GuidIsNullOrEmpty("keine-id"));
+      Assert.False(CGH.GuidIsNullOrEmpty(Guid.NewGuid().ToString()));
       Assert.True(CGH.GuidIsSet(Guid.NewGuid()));
       Assert.False(CGH.IsValidGuid(Guid.Empty.ToString()));
       Assert.True(CGH.IsValidGuid(Guid.Empty.ToString(), true));

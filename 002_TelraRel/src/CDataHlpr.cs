@@ -5,10 +5,12 @@ using System.Collections.Generic;
 namespace TelraRel {
     public class CDataHlpr {
         /// <summary>
-        /// Filled lazily on first use by TableIsGeneralMasterData; building it is not guarded
-        /// against concurrent first calls.
+        /// Filled lazily on first use by TableIsGeneralMasterData; building it is guarded by
+        /// lockGeneralMasterdataTablenames, so a concurrent first call waits for the whole list.
         /// </summary>
         private static List<string> lisGeneralMasterdataTablenames;
+
+        private static readonly object lockGeneralMasterdataTablenames = new object();
 
         /// <summary>
         /// Table names are plural forms; GenericProduct has no table entry here, although
@@ -152,8 +154,10 @@ namespace TelraRel {
         /// </summary>
         public static bool TableIsGeneralMasterData(string pTablename) {
 
-            if (lisGeneralMasterdataTablenames == null) {
-                CreateListMasterDataTablenames();
+            lock (lockGeneralMasterdataTablenames) {
+                if (lisGeneralMasterdataTablenames == null) {
+                    CreateListMasterDataTablenames();
+                }
             }
 
             return

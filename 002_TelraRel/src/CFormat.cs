@@ -12,9 +12,9 @@ namespace TelraRel {
         }
 
         public static string DateToUTCStr(DateTime? pDate) {
-            // The literal ".000Z" neither converts to UTC nor checks that the date already is UTC;
-            // milliseconds are always written as zero.
-            return DateToStr(pDate, "yyyy-MM-ddTHH:mm:ss.000Z");
+            // Converts to UTC first, an unspecified kind counting as local time; milliseconds are
+            // always written as zero.
+            return DateToStr(pDate?.ToUniversalTime(), "yyyy-MM-ddTHH:mm:ss.000Z");
         }
 
         public static string DateToStr(DateTime? pDate, bool pIncludeTime = false, bool pIncludeSeconds = true) {

@@ -277,9 +277,8 @@ namespace TelraRel
     /// <returns></returns>
     public static Boolean GuidIsNullOrEmpty(String parGuidString)
     {
-      // new Guid throws ArgumentNullException for null and FormatException for malformed text, so
-      // pass only text known to be a Guid. IsValidGuid and CIds.GetId do not throw.
-      return GuidIsNullOrEmpty(new Guid(parGuidString));
+      // Null, empty or malformed text counts as no Guid.
+      return !IsValidGuid(parGuidString);
     }
 
     /// <summary>

@@ -50,7 +50,7 @@ namespace TelraRel.Permissions
       get
       {
         // Lazy setup with no lock, so two threads reading it first may each build a dictionary;
-        // both build the same content.
+        // both build the same content, and each is published only once it is complete.
         if (_accessrightDefaultPermissionLevels == null)
         {
           List<Guid> accessrightCodes = new List<Guid>
@@ -71,11 +71,12 @@ namespace TelraRel.Permissions
           };
           // The listed rights start at -1 (no access), so they must be granted on purpose rather
           // than given by default.
-          _accessrightDefaultPermissionLevels =
+          Dictionary<Guid, int> accessrightDefaultPermissionLevels =
             accessrightCodes.ToDictionary(x => x, x => -1);
           // AccessForeignFarm starts at 0, not -1. It is added after ToDictionary and is not in
           // the list, because Add would throw on a duplicate key.
-          _accessrightDefaultPermissionLevels.Add(AccessrightIds.AccessForeignFarm, 0);
+          accessrightDefaultPermissionLevels.Add(AccessrightIds.AccessForeignFarm, 0);
+          _accessrightDefaultPermissionLevels = accessrightDefaultPermissionLevels;
         }
 
         return _accessrightDefaultPermissionLevels;
