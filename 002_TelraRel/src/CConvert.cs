@@ -91,8 +91,7 @@ namespace TelraRel {
         }
 
         public static decimal ToDec(string pValueString, decimal pReturnDefaultIfNotConvertible = decimal.Zero) {
-            decimal result; ;
-            result = 0;
+            decimal result;
 
             if (!decimal.TryParse(pValueString, out result)) {
                 result = pReturnDefaultIfNotConvertible;

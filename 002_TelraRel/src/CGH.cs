@@ -497,7 +497,7 @@ namespace TelraRel
     {
       // AwayFromZero turns 2.5 into 3 and -2.5 into -3, while CalcPercentage turns 12.5 into 12.
       // Null becomes 0.
-      return (Decimal)Math.Round(DeNullDecimal(pDecimalValue)
+      return Math.Round(DeNullDecimal(pDecimalValue)
         , pDecimals
         , MidpointRounding.AwayFromZero);
     }

@@ -33,9 +33,9 @@ namespace TelraRel
 
     public static bool IsEmpty(object pId)
     {
-      // Any non-null value passes to the switch below. Null is always empty, and so is any type
-      // the switch does not list.
-      bool l_Result = !(pId is int || pId != null);
+      // Null is always empty. Any other value goes to the switch below, and a type the switch does
+      // not list is not empty.
+      bool l_Result = pId == null;
 
       if (!l_Result)
       {
@@ -140,11 +140,7 @@ namespace TelraRel
     /// <returns>True if the guid is null or empty otherwise false.</returns>
     private static bool IsNullOrEmpty(Guid? pId)
     {
-      return
-        !pId.HasValue
-        || pId == EmptyId()
-        ? true
-        : false;
+      return !pId.HasValue || pId == EmptyId();
     }
   }
 }

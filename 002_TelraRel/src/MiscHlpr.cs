@@ -82,17 +82,10 @@ namespace TelraRel
     /// </summary>
     public static bool IsIn<T>(T Wert, params T[] Liste)
     {
-      bool bResult = false;
-
       bool Found = false;
 
-      int i = 0;
-
-      bResult = false;
       // Going through the array bounds makes an empty list give false without entering the loop.
-      int UB = Liste.GetUpperBound(0);
-      var loopTo = Liste.GetLowerBound(0);
-      for (i = loopTo; i <= UB; i++)
+      for (int i = Liste.GetLowerBound(0); i <= Liste.GetUpperBound(0); i++)
       {
         if (Wert.Equals(Liste[i]))
         {

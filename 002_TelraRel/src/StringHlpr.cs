@@ -156,7 +156,7 @@ namespace TelraRel
     {
       StringBuilder l_StrBuilder = new StringBuilder();
 
-      for (int l_Index = 0, loopTo = parASCBytes.Length - 1; l_Index <= loopTo; l_Index++)
+      for (int l_Index = 0; l_Index < parASCBytes.Length; l_Index++)
       {
         l_StrBuilder.Append((char)parASCBytes[l_Index]);
       }
@@ -317,10 +317,8 @@ namespace TelraRel
       // A count of 0 gives "". A negative count also gives "", through the same check.
       if (HasText(pString) && pCount >= 0)
       {
-        bResult = "";
-
         // Counts down from pCount to 1, so the string is appended exactly pCount times.
-        for (int i = pCount, loopTo = 1; i >= loopTo; i--)
+        for (int i = pCount; i >= 1; i--)
           bResult += pString;
       }
 

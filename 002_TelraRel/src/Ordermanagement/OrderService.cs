@@ -41,9 +41,7 @@ namespace TelraRel.Ordermanagement
       };
 
       // HasFlag(0) is true for every entry, so a zero statusType returns the full list.
-      var filteredOrderStatus = orderStatus.Where(x => x.StatusType.HasFlag(statusType)).ToList();
-
-      return filteredOrderStatus;
+      return orderStatus.Where(x => x.StatusType.HasFlag(statusType)).ToList();
     }
   }
 

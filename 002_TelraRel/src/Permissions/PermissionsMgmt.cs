@@ -457,7 +457,7 @@ namespace TelraRel.Permissions
     public int GetLevel(Guid pAccessrightId)
     {
       int retLevel = 0;
-      PermissionDTO tPermission = null; ;
+      PermissionDTO tPermission = null;
 
       if (Permissions != null)
       {

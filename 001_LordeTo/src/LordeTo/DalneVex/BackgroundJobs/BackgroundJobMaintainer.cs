@@ -162,8 +162,7 @@ namespace LordeTo.DalneVex.BackgroundJobs
             {
                 errorTextList.Add(pException.InnerException.Message);
             }
-            var errorText = string.Join(Environment.NewLine, errorTextList);
-            return errorText;
+            return string.Join(Environment.NewLine, errorTextList);
         }
 
         private void stopTaskAndRemoveFromList(Guid pJobId, string pReason)

@@ -45,8 +45,7 @@ namespace LordeTo.DalneVex.Farmpilot
                 // independent of the rest of the document.
                 using (StringReader reader = new StringReader(xmlNode.OuterXml))
                 {
-                    var result = (MeasureForm)ser.Deserialize(reader);
-                    return result;
+                    return (MeasureForm)ser.Deserialize(reader);
                 }
             }
             else return new MeasureForm();
