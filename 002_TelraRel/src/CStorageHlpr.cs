@@ -37,7 +37,7 @@ namespace TelraRel
       // depends on the current resource culture.
       CGeneralItem gi = GetStorageTypesList().FirstOrDefault((CGeneralItem t) => t.Name == pStorageTypeName);
 
-      return gi != null ? gi.IdInt : 0;
+      return gi != null ? gi.IdInt : cStorageType_Harvesting;
     }
 
 

@@ -38,7 +38,7 @@ namespace TelraRel.Permissions
     /// </summary>
     public static int AccessrightDefaultLevel
     {
-      get { return 99; }
+      get { return PermissionLevels.FullAccess; }
     }
 
     #endregion
@@ -72,10 +72,10 @@ namespace TelraRel.Permissions
           // The listed rights start at -1 (no access), so they must be granted on purpose rather
           // than given by default.
           Dictionary<Guid, int> accessrightDefaultPermissionLevels =
-            accessrightCodes.ToDictionary(x => x, x => -1);
+            accessrightCodes.ToDictionary(x => x, x => PermissionLevels.AccessForbidden);
           // AccessForeignFarm starts at 0, not -1. It is added after ToDictionary and is not in
           // the list, because Add would throw on a duplicate key.
-          accessrightDefaultPermissionLevels.Add(AccessrightIds.AccessForeignFarm, 0);
+          accessrightDefaultPermissionLevels.Add(AccessrightIds.AccessForeignFarm, PermissionLevels.NotAssigned);
           _accessrightDefaultPermissionLevels = accessrightDefaultPermissionLevels;
         }
 
@@ -189,7 +189,7 @@ namespace TelraRel.Permissions
         else
         {
           // set all rights to  "No access" if no access from my farm to Fremdbetrieb exists
-          tForeignFarmAccessLevels.ForEach(x => x.Level = -1);
+          tForeignFarmAccessLevels.ForEach(x => x.Level = PermissionLevels.AccessForbidden);
         }
       }
 
@@ -236,7 +236,7 @@ namespace TelraRel.Permissions
         {
           AccessrightId = x.AccessrightId,
           Level = x.DefaultLevel,
-          Priority = 0
+          Priority = PermissionPriorities.Platform
         });
       }
 
@@ -254,25 +254,25 @@ namespace TelraRel.Permissions
 
       do
       {
-        if (pPermission1.Priority == 99)
+        if (pPermission1.Priority == PermissionPriorities.IxvovelAdmin)
         {
           retPermission = pPermission1;
           break;
         }
 
-        if (pPermission2.Priority == 99)
+        if (pPermission2.Priority == PermissionPriorities.IxvovelAdmin)
         {
           retPermission = pPermission2;
           break;
         }
 
-        if (pPermission1.Level == -1)
+        if (pPermission1.Level == PermissionLevels.AccessForbidden)
         {
           retPermission = pPermission1;
           break;
         }
 
-        if (pPermission2.Level == -1)
+        if (pPermission2.Level == PermissionLevels.AccessForbidden)
         {
           retPermission = pPermission2;
           break;
@@ -456,7 +456,7 @@ namespace TelraRel.Permissions
     /// </summary>
     public int GetLevel(Guid pAccessrightId)
     {
-      int retLevel = 0;
+      int retLevel = PermissionLevels.NotAssigned;
       PermissionDTO tPermission = null;
 
       if (Permissions != null)
@@ -472,7 +472,7 @@ namespace TelraRel.Permissions
 
     public int GetLevel(Guid pAccessrightId, Guid pForeignFarmId)
     {
-      int retLevel = 0;
+      int retLevel = PermissionLevels.NotAssigned;
 
       if (Permissions != null)
       {
@@ -491,12 +491,12 @@ namespace TelraRel.Permissions
 
     public bool HasAccess(Guid pAccessrightId)
     {
-      return (GetLevel(pAccessrightId) > 0) || IsPlatformAdminAndHasAlwaysFullAccess(pAccessrightId);
+      return (GetLevel(pAccessrightId) > PermissionLevels.NotAssigned) || IsPlatformAdminAndHasAlwaysFullAccess(pAccessrightId);
     }
 
     public bool HasAccess(Guid pAccessrightId, Guid pForeignFarmId)
     {
-      return (GetLevel(pAccessrightId, pForeignFarmId) > 0) || IsPlatformAdminAndHasAlwaysFullAccess(pAccessrightId);
+      return (GetLevel(pAccessrightId, pForeignFarmId) > PermissionLevels.NotAssigned) || IsPlatformAdminAndHasAlwaysFullAccess(pAccessrightId);
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ namespace TelraRel.Permissions
 
     public bool HasFullAccess(Guid pAccessrightId)
     {
-      return HasLevel(pAccessrightId, 99) || IsPlatformAdminAndHasAlwaysFullAccess(pAccessrightId);
+      return HasLevel(pAccessrightId, PermissionLevels.FullAccess) || IsPlatformAdminAndHasAlwaysFullAccess(pAccessrightId);
     }
 
     public bool IsPlatformAdmin()
@@ -529,7 +529,7 @@ namespace TelraRel.Permissions
         {
           // The admin right must be at 99 and belong to this same user. An inherited farm or
           // partner entry does not count.
-          retBool = tPermissionInfo.Level == 99 && tPermissionInfo.UserId == UserId;
+          retBool = tPermissionInfo.Level == PermissionLevels.FullAccess && tPermissionInfo.UserId == UserId;
         }
       }
 
