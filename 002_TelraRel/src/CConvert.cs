@@ -28,9 +28,9 @@ namespace TelraRel {
             double result = 0;
 
             if (pUseENCulture) {
-                var LCurrentCulture = new CultureInfo("en-US");
+                var lENCulture = new CultureInfo("en-US");
 
-                if (!double.TryParse(pValueString, NumberStyles.Float, LCurrentCulture, out result)) {
+                if (!double.TryParse(pValueString, NumberStyles.Float, lENCulture, out result)) {
                     result = pDefault;
                 }
             }
@@ -54,8 +54,8 @@ namespace TelraRel {
         /// </summary>
         public static decimal CDecEN(string pStringValueInENFormat, decimal pDefault = decimal.Zero) {
             decimal result = pDefault;
-            var LCurrentCulture = new CultureInfo("en-US");
-            if (!decimal.TryParse(pStringValueInENFormat, NumberStyles.Float, LCurrentCulture, out result)) {
+            var lENCulture = new CultureInfo("en-US");
+            if (!decimal.TryParse(pStringValueInENFormat, NumberStyles.Float, lENCulture, out result)) {
                 result = pDefault;
             }
             return result;

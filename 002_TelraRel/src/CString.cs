@@ -320,26 +320,26 @@ namespace TelraRel
     /// <summary>
     /// Shortens the string if its length exceeds the specified value.
     /// </summary>
-    /// <param name="p1">String that to be checked for restricting the length.</param>
-    /// <param name="p2">Maximum length until the string has to be shortened.</param>
+    /// <param name="pString">String that to be checked for restricting the length.</param>
+    /// <param name="pMaxLength">Maximum length until the string has to be shortened.</param>
     /// <returns>Shortened string.</returns>
-    public static string ShortenToLength(string p1, int p2)
+    public static string ShortenToLength(string pString, int pMaxLength)
     {
       // Null and empty strings are passed through. A negative length throws in Substring.
-      if (!string.IsNullOrEmpty(p1))
+      if (!string.IsNullOrEmpty(pString))
       {
-        if (p1.Length > p2)
+        if (pString.Length > pMaxLength)
         {
-          return p1.Substring(0, p2);
+          return pString.Substring(0, pMaxLength);
         }
         else
         {
-          return p1;
+          return pString;
         }
       }
       else
       {
-        return p1;
+        return pString;
       }
     }
 

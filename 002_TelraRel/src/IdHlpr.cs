@@ -41,8 +41,8 @@ namespace TelraRel
       {
         switch (pId)
         {
-          case Guid guId:
-            l_Result = IdHlpr.IsEmpty(guId);
+          case Guid guid:
+            l_Result = IdHlpr.IsEmpty(guid);
             break;
           // For an int id, 0 means no id.
           case int i:

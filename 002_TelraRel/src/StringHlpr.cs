@@ -312,36 +312,36 @@ namespace TelraRel
 
     public static string Repeat(string pString, int pCount)
     {
-      string bResult = "";
+      string sResult = "";
 
       // A count of 0 gives "". A negative count also gives "", through the same check.
       if (HasText(pString) && pCount >= 0)
       {
         // Counts down from pCount to 1, so the string is appended exactly pCount times.
         for (int i = pCount; i >= 1; i--)
-          bResult += pString;
+          sResult += pString;
       }
 
-      return bResult;
+      return sResult;
     }
 
     public static string Replace(string Expression, string ReplaceText, params string[] pZeichen)
     {
       // An empty Expression gives "", not the input unchanged. A null or empty item in pZeichen
       // makes string.Replace throw.
-      string bResult = "";
+      string sResult = "";
 
       if (HasText(Expression) && pZeichen != null)
       {
-        bResult = Expression;
+        sResult = Expression;
 
         // Replacements run in order, so text inserted by an earlier one can be matched by a later
         // item.
         foreach (string item in pZeichen)
-          bResult = bResult.Replace(item, ReplaceText);
+          sResult = sResult.Replace(item, ReplaceText);
       }
 
-      return bResult;
+      return sResult;
     }
 
     public static string Right(string Text, int AnzahlZeichen)

@@ -212,11 +212,11 @@ namespace TelraRel.Permissions
     public static int GetDefaultLevelByCode(Guid pAccessrightId)
     {
       int defaultLevel = AccessrightDefaultLevel;
-      int tDefaultLevelOld;
+      int tDefaultLevel;
 
-      if (AccessrightDefaultPermissionLevels.TryGetValue(pAccessrightId, out tDefaultLevelOld))
+      if (AccessrightDefaultPermissionLevels.TryGetValue(pAccessrightId, out tDefaultLevel))
       {
-        defaultLevel = tDefaultLevelOld;
+        defaultLevel = tDefaultLevel;
       }
 
       return defaultLevel;
