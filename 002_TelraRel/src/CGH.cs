@@ -259,7 +259,7 @@ namespace TelraRel
     /// <returns></returns>
     public static Boolean GuidIsNullOrEmpty(Guid? parGuid)
     {
-      if (parGuid == null || (Guid)parGuid == Guid.Empty)
+      if (parGuid == null || parGuid == Guid.Empty)
       {
         return true;
       }
